@@ -44,9 +44,11 @@ namespace RALRANOR.Restarter
             while (true)
             {
                 // Each attempt requests initial ownership; only a newly created mutex counts as
-                // claimed, so the loop spins until no other holder remains.
+                // claimed, so the loop spins until no other holder remains. A failed attempt's mutex is
+                // closed at once, or its open handle would keep the name alive after the holder quits.
                 mutex = new Mutex(true, mutexName, out createdNew);
                 if (createdNew) break;
+                mutex.Close();
                 System.Console.WriteLine("mutexName:" + mutexName +"\r\ncreatedNew:" +createdNew.ToString() +"\r\nargs[1]:" + args[1] +"\r\nargs[2]:" + args[2] + "\r\n\r\n");
                 System.Threading.Thread.Sleep(1000);
             }
