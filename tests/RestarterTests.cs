@@ -33,7 +33,7 @@ namespace Tests
             return File.Exists(output) ? File.ReadAllText(output).Trim() : null;
         }
 
-        static void Main(params string[] args)
+        static void CallMain(params string[] args)
         {
             Assembly.LoadFrom(Exe).GetType("RALRANOR.Restarter.Program")
                 .GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { args });
@@ -45,7 +45,6 @@ namespace Tests
             var old = Process.Start("sleep", "2");
             var restarter = Process.Start(new ProcessStartInfo("mono",
                 $"\"{Exe}\" {NewMutexName()} \"{script}\" \"a b\" {old.Id} sleep") { UseShellExecute = false, RedirectStandardOutput = true });
-            restarter.StandardOutput.ReadToEnd();
             Assert.True(restarter.WaitForExit(20000));
             Assert.Equal(0, restarter.ExitCode);
             Assert.True(old.HasExited, "the program was started before the old process had ended");
@@ -58,7 +57,7 @@ namespace Tests
             var unrelated = Process.Start("sleep", "10");
             try
             {
-                Main(NewMutexName(), script, "a", unrelated.Id.ToString(), "client");
+                CallMain(NewMutexName(), script, "a", unrelated.Id.ToString(), "client");
                 Assert.False(unrelated.HasExited);
                 Assert.Equal("PSN a", StartedWith());
             }
@@ -67,7 +66,7 @@ namespace Tests
                 unrelated.Kill();
             }
             File.Delete(output);
-            Main(NewMutexName(), script, "b", "abc", "sleep");
+            CallMain(NewMutexName(), script, "b", "abc", "sleep");
             Assert.Equal("PSN b", StartedWith());
         }
 
@@ -77,7 +76,7 @@ namespace Tests
             string name = NewMutexName();
             var holder = new Mutex(true, name, out bool createdNew);
             Assert.True(createdNew);
-            var restarter = new Thread(() => Main(name, script, "x y", "", "none")) { IsBackground = true };
+            var restarter = new Thread(() => CallMain(name, script, "x y", "", "none")) { IsBackground = true };
             restarter.Start();
             Thread.Sleep(2500);
             Assert.True(restarter.IsAlive);

@@ -23,7 +23,7 @@ namespace AssetsExample
             else if (entry is Icon icon)
                 Console.WriteLine(name + ": " + icon.Size);
             else
-                Console.WriteLine(name + ": " + (entry == null ? "not found" : entry.GetType().Name));
+                Console.WriteLine(name + ": not found");
         }
     }
 }
