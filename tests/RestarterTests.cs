@@ -85,6 +85,8 @@ namespace Tests
             holder.Dispose();
             Assert.True(restarter.Join(5000), "the Restarter kept waiting after the mutex was released");
             Assert.Equal("PSN x y", StartedWith());
+            using (new Mutex(true, name, out createdNew))
+                Assert.True(createdNew, "the Restarter left the mutex open, so the restarted program cannot claim it");
         }
     }
 }

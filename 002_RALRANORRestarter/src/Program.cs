@@ -52,9 +52,12 @@ namespace RALRANOR.Restarter
                 System.Console.WriteLine("mutexName:" + mutexName +"\r\ncreatedNew:" +createdNew.ToString() +"\r\nargs[1]:" + args[1] +"\r\nargs[2]:" + args[2] + "\r\n\r\n");
                 System.Threading.Thread.Sleep(1000);
             }
-            // The lock is released before launching so the new instance can claim it itself.
+            // The lock is released and its handle closed before launching so the new instance can claim it itself.
             if (mutex != null)
+            {
                 mutex.ReleaseMutex();
+                mutex.Close();
+            }
             var p2 = new Process();
             p2.StartInfo.FileName = args[1];
             // "PSN" is always prefixed to the given parameters.
