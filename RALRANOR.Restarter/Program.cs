@@ -26,8 +26,8 @@ namespace RALRANOR.Restarter
                     // process does not keep the wait going.
                     if (p != null && p.ProcessName.ToUpper() == processName.ToUpper())
                     {
-                        System.Console.WriteLine("正在等待主程序关闭,请稍后...");
-                        System.Threading.Thread.Sleep(1000);
+                        Console.WriteLine("正在等待主程序关闭,请稍后...");
+                        Thread.Sleep(1000);
                     }
                     else
                         break;
@@ -37,8 +37,8 @@ namespace RALRANOR.Restarter
                     break; 
                 }
             }
-            System.Console.WriteLine("正在启动主程序,请稍后...");
-            string mutexName = args[0].ToString();
+            Console.WriteLine("正在启动主程序,请稍后...");
+            string mutexName = args[0];
             bool createdNew = false;
             Mutex mutex;
             while (true)
@@ -49,8 +49,8 @@ namespace RALRANOR.Restarter
                 mutex = new Mutex(true, mutexName, out createdNew);
                 if (createdNew) break;
                 mutex.Close();
-                System.Console.WriteLine("mutexName:" + mutexName +"\r\ncreatedNew:" +createdNew.ToString() +"\r\nargs[1]:" + args[1] +"\r\nargs[2]:" + args[2] + "\r\n\r\n");
-                System.Threading.Thread.Sleep(1000);
+                Console.WriteLine("mutexName:" + mutexName +"\r\ncreatedNew:" +createdNew.ToString() +"\r\nargs[1]:" + args[1] +"\r\nargs[2]:" + args[2] + "\r\n\r\n");
+                Thread.Sleep(1000);
             }
             // The lock is released and its handle closed before launching so the new instance can claim it itself.
             if (mutex != null)
