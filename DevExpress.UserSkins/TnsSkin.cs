@@ -19,64 +19,56 @@ namespace DevExpress.UserSkins
             {
                 // A new array is built on every get, so a caller that changes the returned array
                 // never alters what later reads return.
-                string[] info = { "RALRANORDark", "stsdark." };
-                return info;
+                return new[] { "RALRANORDark", "stsdark." };
             }
         }
         public string[] SkinInfo2
         {
             get
             {
-                string[] info = { "RALRANORSilver", "stssilver." };
-                return info;
+                return new[] { "RALRANORSilver", "stssilver." };
             }
         }
         public string[] SkinInfo3
         {
             get
             {
-                string[] info = { "RALRANORJianDark", "stsjiandark." };
-                return info;
+                return new[] { "RALRANORJianDark", "stsjiandark." };
             }
         }
         public string[] SkinInfo4
         {
             get
             {
-                string[] info = { "RALRANORPartByVS2013Dark", "stspartbyvs2013dark." };
-                return info;
+                return new[] { "RALRANORPartByVS2013Dark", "stspartbyvs2013dark." };
             }
         }
         public string[] SkinInfo5
         {
             get
             {
-                string[] info = { "RALRANORPartByDevExDarkStyle", "stspartbydevexdarkstyle." };
-                return info;
+                return new[] { "RALRANORPartByDevExDarkStyle", "stspartbydevexdarkstyle." };
             }
         }
         public string[] SkinInfo6
         {
             get
             {
-                string[] info = { "RALRANORDarkSpecial", "stsdarkspecial." };
-                return info;
+                return new[] { "RALRANORDarkSpecial", "stsdarkspecial." };
             }
         }
         public string[] SkinInfo7
         {
             get
             {
-                string[] info = { "RALRANORSilverSpecial", "stssilverspecial." };
-                return info;
+                return new[] { "RALRANORSilverSpecial", "stssilverspecial." };
             }
         }
         public string[] SkinInfo8
         {
             get
             {
-                string[] info = { "RALRANORJianDarkSpecial", "stsjiandarkspecial." };
-                return info;
+                return new[] { "RALRANORJianDarkSpecial", "stsjiandarkspecial." };
             }
         }
     }
