@@ -10,8 +10,8 @@ namespace DevExpress.UserSkins
         {
         }
         /// <summary>
-        /// The prefix is the skin name lowercased with a trailing dot, e.g. "RALRANORDark" gives
-        /// "stsdark.".
+        /// The prefix is "sts" and the rest of the skin name after "RALRANOR", lowercased, with a
+        /// trailing dot, e.g. "RALRANORDark" gives "stsdark.".
         /// </summary>
         public string[] SkinInfo1
         {
